@@ -57,8 +57,8 @@ namespace GadgetInstaller
                     if (values.Length > 0 && values[0] == "CN")
                     {
                         labelPublisherInfo.Text = values[1];
+                        break;
                     }
-                    break;
                 }
             }
         }
