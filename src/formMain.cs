@@ -49,11 +49,10 @@ namespace GadgetInstaller
             labelGadgetName.Text = fileInfo.Name;
             if (cert != null)
             {
-                String[] certAtturbutes = cert.Subject.Split(',');
-                foreach (String certAtturbure in certAtturbutes)
+                String[] certAttributes = cert.Subject.Split(',');
+                foreach (String certAttribute in certAttributes)
                 {
-                    string old = certAtturbure.TrimStart(' ');
-                    string[] values = old.Split('=');
+                    string[] values = certAttribute.TrimStart(' ').Split('=');
                     if (values.Length > 0 && values[0] == "CN")
                     {
                         labelPublisherInfo.Text = values[1];
