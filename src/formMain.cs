@@ -65,11 +65,11 @@ namespace GadgetInstaller
         GadgetType gadgetType(string FilePath)
         {
             FileStream fs = File.Open(FilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-            Byte[] reader = new Byte[4];
-            fs.Read(reader, 0, 4);
+            Byte[] header = new Byte[4];
+            fs.Read(header, 0, 4);
             fs.Close();
             ASCIIEncoding ascii = new ASCIIEncoding();
-            String filetype = ascii.GetString(reader);
+            String filetype = ascii.GetString(header);
             if (filetype.StartsWith("MSCF")) { return GadgetType.CAB; }
             else if (filetype.StartsWith("PK")) { return GadgetType.ZIP; }
             else { return GadgetType.Unknown; }
