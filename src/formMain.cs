@@ -87,15 +87,15 @@ namespace GadgetInstaller
 
             switch (gadgetType(FilePath))
             {
-                case (GadgetType.CAB):
+                case GadgetType.CAB:
                     CabLib.Extract extractor = new CabLib.Extract();
                     extractor.ExtractFile(FilePath, ExtractPath);
                     break;
-                case (GadgetType.ZIP):
-                    ICSharpCode.SharpZipLib.Zip.FastZip zipper = new FastZip();
+                case GadgetType.ZIP:
+                    FastZip zipper = new FastZip();
                     zipper.ExtractZip(FilePath, ExtractPath, "");
                     break;
-                case (GadgetType.Unknown):
+                case GadgetType.Unknown:
                     break;
             }
             System.Diagnostics.Process.Start(SideBarPath + "\\sidebar.exe", "/showgadgets");
